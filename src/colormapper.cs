@@ -4,10 +4,9 @@ using UnityEngine.UI;
 public class colormapper : MonoBehaviour
 {
     /// <summary>
-    /// Static, so every colormapper in the scene shares this one array; each instance's Start
-    /// overwrites it for all the others.
+    /// This marker's own series, picked in Start by its name.
     /// </summary>
-    public static RGB[] electrodedata = new RGB[320];
+    public RGB[] electrodedata = new RGB[320];
     public string objectName;
     public float timer;
     public Texture braintexture;
@@ -29,8 +28,9 @@ public class colormapper : MonoBehaviour
         // Reading .material gives the brain renderer its own material instance, so the texture
         // change does not alter the shared material asset.
         brain.GetComponent<MeshRenderer>().material.mainTexture = braintexture;
-        // The GameObject name must match a case exactly, including case and any trailing space. A
-        // name with no case leaves electrodedata as whatever array it already holds.
+        // The GameObject name must match a case exactly, including case; each case reads its
+        // electrode's index in sceneManager.sensor_names. A name with no case leaves electrodedata
+        // as whatever array it already holds.
         switch (objectName)
         {
             case "Fp1":
@@ -40,163 +40,163 @@ public class colormapper : MonoBehaviour
                 electrodedata = GetDataBrain1.electodeDataList[1];
                 break;
             case "F1":
-                electrodedata = GetDataBrain1.electodeDataList[2];
-                break;
-            case "AF3":
                 electrodedata = GetDataBrain1.electodeDataList[3];
                 break;
-            case "F5":
-                electrodedata = GetDataBrain1.electodeDataList[4];
+            case "AF3":
+                electrodedata = GetDataBrain1.electodeDataList[2];
                 break;
-            case "F7":
+            case "F5":
                 electrodedata = GetDataBrain1.electodeDataList[5];
                 break;
-            case "FT7":
+            case "F7":
                 electrodedata = GetDataBrain1.electodeDataList[6];
                 break;
-            case "FC5":
+            case "FT7":
                 electrodedata = GetDataBrain1.electodeDataList[7];
                 break;
-            case "FC3":
+            case "FC5":
                 electrodedata = GetDataBrain1.electodeDataList[8];
                 break;
-            case "FC1":
+            case "FC3":
                 electrodedata = GetDataBrain1.electodeDataList[9];
                 break;
-            case "C1":
+            case "FC1":
                 electrodedata = GetDataBrain1.electodeDataList[10];
                 break;
-            case "C3":
+            case "C1":
                 electrodedata = GetDataBrain1.electodeDataList[11];
                 break;
-            case "C5":
+            case "C3":
                 electrodedata = GetDataBrain1.electodeDataList[12];
                 break;
-            case "T7":
+            case "C5":
                 electrodedata = GetDataBrain1.electodeDataList[13];
                 break;
-            case "TP7":
+            case "T7":
                 electrodedata = GetDataBrain1.electodeDataList[14];
                 break;
-            case "CP5":
+            case "TP7":
                 electrodedata = GetDataBrain1.electodeDataList[15];
                 break;
-            case "CP3":
+            case "CP5":
                 electrodedata = GetDataBrain1.electodeDataList[16];
                 break;
-            case "CP1":
+            case "CP3":
                 electrodedata = GetDataBrain1.electodeDataList[17];
                 break;
-            case "P1 ":
+            case "CP1":
                 electrodedata = GetDataBrain1.electodeDataList[18];
                 break;
-            case "P3":
+            case "P1":
                 electrodedata = GetDataBrain1.electodeDataList[19];
                 break;
-            case "P5":
+            case "P3":
                 electrodedata = GetDataBrain1.electodeDataList[20];
                 break;
-            case "P7":
+            case "P5":
                 electrodedata = GetDataBrain1.electodeDataList[21];
                 break;
-            case "P9":
+            case "P7":
                 electrodedata = GetDataBrain1.electodeDataList[22];
                 break;
-            case "PO7":
+            case "P9":
                 electrodedata = GetDataBrain1.electodeDataList[23];
                 break;
-            case "PO3":
+            case "PO7":
                 electrodedata = GetDataBrain1.electodeDataList[24];
                 break;
-            case "O1":
+            case "PO3":
                 electrodedata = GetDataBrain1.electodeDataList[25];
                 break;
-            case "Iz":
+            case "O1":
                 electrodedata = GetDataBrain1.electodeDataList[26];
                 break;
-            case "Oz":
+            case "Iz":
                 electrodedata = GetDataBrain1.electodeDataList[27];
                 break;
-            case "POz":
+            case "Oz":
                 electrodedata = GetDataBrain1.electodeDataList[28];
                 break;
-            case "Pz":
+            case "POz":
                 electrodedata = GetDataBrain1.electodeDataList[29];
                 break;
-            case "CPz":
+            case "Pz":
                 electrodedata = GetDataBrain1.electodeDataList[30];
                 break;
-            case "Fpz":
+            case "CPz":
                 electrodedata = GetDataBrain1.electodeDataList[31];
                 break;
-            case "Fp2":
+            case "Fpz":
                 electrodedata = GetDataBrain1.electodeDataList[32];
                 break;
-            case "AF8":
+            case "Fp2":
                 electrodedata = GetDataBrain1.electodeDataList[33];
                 break;
-            case "AF4":
+            case "AF8":
                 electrodedata = GetDataBrain1.electodeDataList[34];
                 break;
-            case "Afz":
+            case "AF4":
                 electrodedata = GetDataBrain1.electodeDataList[35];
                 break;
-            case "Fz":
+            case "Afz":
                 electrodedata = GetDataBrain1.electodeDataList[36];
                 break;
-            case "F2":
+            case "Fz":
                 electrodedata = GetDataBrain1.electodeDataList[37];
                 break;
-            case "F4":
+            case "F2":
                 electrodedata = GetDataBrain1.electodeDataList[38];
                 break;
-            case "F6":
+            case "F4":
                 electrodedata = GetDataBrain1.electodeDataList[39];
                 break;
-            case "F8":
+            case "F6":
                 electrodedata = GetDataBrain1.electodeDataList[40];
                 break;
-            case "FT8":
+            case "F8":
                 electrodedata = GetDataBrain1.electodeDataList[41];
                 break;
-            case "FC6":
+            case "FT8":
                 electrodedata = GetDataBrain1.electodeDataList[42];
                 break;
-            case "FC4":
+            case "FC6":
                 electrodedata = GetDataBrain1.electodeDataList[43];
                 break;
-            case "FC2":
+            case "FC4":
                 electrodedata = GetDataBrain1.electodeDataList[44];
                 break;
-            case "FCz":
+            case "FC2":
                 electrodedata = GetDataBrain1.electodeDataList[45];
                 break;
-            case "Cz":
+            case "FCz":
                 electrodedata = GetDataBrain1.electodeDataList[46];
                 break;
-            case "C2":
+            case "Cz":
                 electrodedata = GetDataBrain1.electodeDataList[47];
                 break;
-            case "C4":
+            case "C2":
                 electrodedata = GetDataBrain1.electodeDataList[48];
                 break;
-            case "C6":
+            case "C4":
                 electrodedata = GetDataBrain1.electodeDataList[49];
                 break;
-            case "T8":
+            case "C6":
                 electrodedata = GetDataBrain1.electodeDataList[50];
                 break;
-            case "TP8":
+            case "T8":
                 electrodedata = GetDataBrain1.electodeDataList[51];
                 break;
-            case "CP6":
+            case "TP8":
                 electrodedata = GetDataBrain1.electodeDataList[52];
                 break;
-            case "CP4":
+            case "CP6":
                 electrodedata = GetDataBrain1.electodeDataList[53];
                 break;
-            case "O2":
+            case "CP4":
                 electrodedata = GetDataBrain1.electodeDataList[54];
+                break;
+            case "O2":
+                electrodedata = GetDataBrain1.electodeDataList[63];
                 break;
             case "CP2":
                 electrodedata = GetDataBrain1.electodeDataList[55];
@@ -223,7 +223,7 @@ public class colormapper : MonoBehaviour
                 electrodedata = GetDataBrain1.electodeDataList[62];
                 break;
             case "F3":
-                electrodedata = GetDataBrain1.electodeDataList[63];
+                electrodedata = GetDataBrain1.electodeDataList[4];
                 break;
         }
     }
@@ -258,8 +258,7 @@ public class colormapper : MonoBehaviour
         }
 
         // Wrapping after the increment keeps a a valid index for the next read, so the samples
-        // loop endlessly. Length is taken from whichever array is currently shared, not a fixed
-        // 320.
+        // loop endlessly. Length is taken from this marker's array, not a fixed 320.
         if (a >= electrodedata.Length)
             a = 0;
         

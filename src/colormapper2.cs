@@ -118,7 +118,7 @@ public class colormapper2 : MonoBehaviour
             case "CP1":
                 electrodedata = CP1A;
                 break;
-            case "P1 ":
+            case "P1":
                 electrodedata = P1A;
                 break;
             case "P3":

@@ -96,7 +96,7 @@ public partial class colormapper3 : MonoBehaviour
             case "CP1":
                 electrodedata = CP1A;
                 break;
-            case "P1 ":
+            case "P1":
                 electrodedata = P1A;
                 break;
             case "P3":

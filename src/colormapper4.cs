@@ -171,7 +171,7 @@ public class colormapper4 : MonoBehaviour
             case "CP1":
                 electrodedata = CP1A;
                 break;
-            case "P1 ":
+            case "P1":
                 electrodedata = P1A;
                 break;
             case "P3":

@@ -113,7 +113,7 @@ public class sceneManager : MonoBehaviour
                     int g = LoadEEGdata.arrayBrainG[current_point, j, i];
                     int b = LoadEEGdata.arrayBrainB[current_point, j, i];
                     
-                    Color colorOut = new Color(r, g, b);
+                    Color colorOut = new Color(r / 255f, g / 255f, b / 255f);
 
                     // Emission and base colour are both set so the electrode looks lit and tinted
                     // alike.
