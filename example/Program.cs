@@ -104,8 +104,9 @@ foreach (GameObject go in shown)
         Vector3 e = go.transform.eulerAngles;
         line += FormattableString.Invariant($" rotation ({e.x:F2}, {e.y:F2}, {e.z:F2})");
     }
-    if (go.GetComponent<Text>() != null)
-        line += " text \"" + go.GetComponent<Text>().text + "\"";
+    Text label = go.GetComponent<Text>();
+    if (label != null)
+        line += " text \"" + label.text + "\"";
     if (line != path)
         Console.WriteLine(line);
 }
