@@ -14,6 +14,7 @@ public class colormapper2 : MonoBehaviour
 
     public double[] fp1A, AF7A, F3A, F5A, F7A, FT7A, FC5A, FC3A, FC1A, C1A, C3A, C5A, T7A, TP7A, CP5A, CP3A, CP1A, P1A, P3A, P5A, P7A, P9A, PO7A, PO3A, O1A, IzA, OzA, POzA, PzA, CPzA, FpzA, Fp2A, AF8A, AF4A, AfzA, FzA, F2A, F4A, F6A, F8A, FT8A, FC6A, FC4A, FC2A, FCzA, CzA, C2A, C4A, C6A, T8A, TP8A, CP6A, CP4A, CP2A, P2A, P4A, P6A, P8A, P10A;
     public double[] PO8A, PO4A, F1A;
+    public double[] AF3A, O2A;
     double[] electrodedata;
 
 
@@ -51,7 +52,8 @@ public class colormapper2 : MonoBehaviour
 
         // Reading .material gives this renderer its own material instance, so the texture and
         // later colour changes affect only this region.
-        brain2.GetComponent<MeshRenderer>().material.mainTexture = braintexture2;
+        if (brain2 != null)
+            brain2.GetComponent<MeshRenderer>().material.mainTexture = braintexture2;
 
 
 
@@ -66,7 +68,7 @@ public class colormapper2 : MonoBehaviour
                 electrodedata = AF7A;
                                 break;
             case "AF3":
-                electrodedata = AF7A;
+                electrodedata = AF3A;
                 break;
             case "F1":
                 electrodedata = F1A;
@@ -248,7 +250,7 @@ public class colormapper2 : MonoBehaviour
                 electrodedata = P10A;
                 break;
             case "O2":
-                electrodedata = CP4A;
+                electrodedata = O2A;
                 break;
             case "PO8":
                 electrodedata = PO8A;
@@ -279,7 +281,8 @@ public class colormapper2 : MonoBehaviour
                 // only the base colour.
                 GetComponent<Renderer>().material.SetColor("_EmissionColor", Color.red);
                 GetComponent<Renderer>().material.SetColor("_Color", Color.red);
-                brain2.GetComponent<Renderer>().material.SetColor("_Color", Color.red);
+                if (brain2 != null)
+                    brain2.GetComponent<Renderer>().material.SetColor("_Color", Color.red);
 
             }
             else
@@ -289,7 +292,8 @@ public class colormapper2 : MonoBehaviour
                 // marker depends on how the shader uses alpha.
                 GetComponent<Renderer>().material.SetColor("_EmissionColor", Color.clear);
                 GetComponent<Renderer>().material.SetColor("_Color", Color.clear);
-                brain2.GetComponent<Renderer>().material.SetColor("_Color", Color.clear);
+                if (brain2 != null)
+                    brain2.GetComponent<Renderer>().material.SetColor("_Color", Color.clear);
             }
 
             // Setting the timer to zero, rather than subtracting one, discards any overshoot. For

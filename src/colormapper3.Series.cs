@@ -67,6 +67,8 @@ public partial class colormapper3 : MonoBehaviour
     public double[] PO8A;
     public double[] PO4A;
     public double[] F1A;
+    public double[] AF3A;
+    public double[] O2A;
 
     private double[] electrodedata;
 }

@@ -37,7 +37,8 @@ public partial class colormapper3 : MonoBehaviour
         }
         // The texture is set on the region's own material instance, so each region keeps its own
         // texture even when regions share a material.
-        brain3.GetComponent<MeshRenderer>().material.mainTexture = braintexture3;
+        if (brain3 != null)
+            brain3.GetComponent<MeshRenderer>().material.mainTexture = braintexture3;
         // Picks this marker's reading series by its exact, case-sensitive game object name. A
         // marker whose name matches no case gets no series from this switch.
         switch (objectName)
@@ -52,7 +53,7 @@ public partial class colormapper3 : MonoBehaviour
                 electrodedata = F1A;
                 break;
             case "AF3":
-                electrodedata = AF7A;
+                electrodedata = AF3A;
                 break;
             case "F5":
                 electrodedata = F5A;
@@ -205,7 +206,7 @@ public partial class colormapper3 : MonoBehaviour
                 electrodedata = CP4A;
                 break;
             case "O2":
-                electrodedata = CP4A;
+                electrodedata = O2A;
                 break;
             case "CP2":
                 electrodedata = CP2A;
@@ -252,13 +253,15 @@ public partial class colormapper3 : MonoBehaviour
                 GetComponent<Renderer>().material.SetColor("_Color", Color.blue);
                 // The region only gets its base colour, while the marker gets both emission and
                 // base colour.
-                brain3.GetComponent<Renderer>().material.SetColor("_Color", Color.blue);
+                if (brain3 != null)
+                    brain3.GetComponent<Renderer>().material.SetColor("_Color", Color.blue);
             }
             else
             {
                 GetComponent<Renderer>().material.SetColor("_EmissionColor", Color.clear);
                 GetComponent<Renderer>().material.SetColor("_Color", Color.clear);
-                brain3.GetComponent<Renderer>().material.SetColor("_Color", Color.clear);
+                if (brain3 != null)
+                    brain3.GetComponent<Renderer>().material.SetColor("_Color", Color.clear);
             }
 
 

@@ -75,6 +75,8 @@ public class colormapper4 : MonoBehaviour
     public double[] PO8A;
     public double[] PO4A;
     public double[] F1A;
+    public double[] AF3A;
+    public double[] O2A;
 
     private double[] electrodedata;
 
@@ -112,7 +114,8 @@ public class colormapper4 : MonoBehaviour
         {
             Debug.Log("braintexture4 is null at " + gameObject.name);
         }
-        brain4.GetComponent<MeshRenderer>().material.mainTexture = braintexture4;
+        if (brain4 != null)
+            brain4.GetComponent<MeshRenderer>().material.mainTexture = braintexture4;
         // Names are matched exactly and case-sensitively. A name not listed here leaves
         // electrodedata unassigned.
         switch (objectName)
@@ -127,7 +130,7 @@ public class colormapper4 : MonoBehaviour
                 electrodedata = F1A;
                 break;
             case "AF3":
-                electrodedata = AF7A;
+                electrodedata = AF3A;
                 break;
             case "F5":
                 electrodedata = F5A;
@@ -280,7 +283,7 @@ public class colormapper4 : MonoBehaviour
                 electrodedata = CP4A;
                 break;
             case "O2":
-                electrodedata = CP4A;
+                electrodedata = O2A;
                 break;
             case "CP2":
                 electrodedata = CP2A;
@@ -330,7 +333,8 @@ public class colormapper4 : MonoBehaviour
                 // tints. The brain region only gets its base colour.
                 GetComponent<Renderer>().material.SetColor("_EmissionColor", Color.cyan);
                 GetComponent<Renderer>().material.SetColor("_Color", Color.cyan);
-                brain4.GetComponent<Renderer>().material.SetColor("_Color", Color.cyan);
+                if (brain4 != null)
+                    brain4.GetComponent<Renderer>().material.SetColor("_Color", Color.cyan);
 
             }
             else
@@ -338,7 +342,8 @@ public class colormapper4 : MonoBehaviour
 
                 GetComponent<Renderer>().material.SetColor("_EmissionColor", Color.clear);
                 GetComponent<Renderer>().material.SetColor("_Color", Color.clear);
-                brain4.GetComponent<Renderer>().material.SetColor("_Color", Color.clear);
+                if (brain4 != null)
+                    brain4.GetComponent<Renderer>().material.SetColor("_Color", Color.clear);
             }
             // The timer is reset to zero rather than reduced by one second, so any overshoot is
             // dropped. A frame ending at 1.02 s starts the next second at 0, not 0.02.

@@ -24,8 +24,8 @@ public partial class colormapper5 : MonoBehaviour
         // Finds the brain region by path: the marker's own name in upper case plus "S", under
         // "bakeBrain5". A marker named "Fp1" looks up "bakeBrain5/FP1S".
         brain5 = GameObject.Find("bakeBrain5/"+this.gameObject.name.ToUpper()+"S");
-        // Only logs a missing region; Start carries on, and the texture assignment just below then
-        // dereferences brain5.
+        // Only logs a missing region; Start carries on, and the region's texture and colours are
+        // then skipped.
         if (brain5==null)
             {
             Debug.Log("brain5 is null at "+this.gameObject.name);
@@ -40,7 +40,8 @@ public partial class colormapper5 : MonoBehaviour
         if (braintexture5==null) {
         Debug.Log("braintexture5 is null at "+this.gameObject.name);
         }
-        brain5.GetComponent<MeshRenderer>().material.mainTexture = braintexture5;
+        if (brain5!=null)
+            brain5.GetComponent<MeshRenderer>().material.mainTexture = braintexture5;
 
         // Picks this marker's sample array by its exact, case-sensitive GameObject name. A name
         // with no case leaves electrodedata unset, and the first indexing in Update then fails.
@@ -56,7 +57,7 @@ public partial class colormapper5 : MonoBehaviour
                 electrodedata=F1A;
                 break;
             case "AF3":
-                electrodedata=AF7A;
+                electrodedata=AF3A;
                  break;
             case "F5":
                 electrodedata=F5A;
@@ -211,7 +212,7 @@ public partial class colormapper5 : MonoBehaviour
                 electrodedata=CP4A;
                  break;
             case "O2":
-                electrodedata=CP4A;
+                electrodedata=O2A;
                  break;
             case "CP2":
                 electrodedata=CP2A;
@@ -258,14 +259,16 @@ public partial class colormapper5 : MonoBehaviour
             if (electrodedata[a]<5 && electrodedata[a]>=0) {
             GetComponent<Renderer>().material.SetColor("_EmissionColor", Color.green);
             GetComponent<Renderer>().material.SetColor("_Color", Color.green);
-            // The matching region of the brain model is tinted through its own renderer, so brain5
-            // must have been found in Start or this line throws a null reference.
-            brain5.GetComponent<Renderer>().material.SetColor("_Color", Color.green);
+            // The matching region of the brain model is tinted through its own renderer, when Start
+            // found brain5.
+            if (brain5!=null)
+                brain5.GetComponent<Renderer>().material.SetColor("_Color", Color.green);
             } else
             {
             GetComponent<Renderer>().material.SetColor("_EmissionColor", Color.clear);
             GetComponent<Renderer>().material.SetColor("_Color", Color.clear);
-            brain5.GetComponent<Renderer>().material.SetColor("_Color", Color.clear);
+            if (brain5!=null)
+                brain5.GetComponent<Renderer>().material.SetColor("_Color", Color.clear);
            
             }
        

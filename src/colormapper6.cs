@@ -84,6 +84,8 @@ public class colormapper6 : MonoBehaviour {
     public double[] PO8A;
       public double[] PO4A;
     public double[] F1A;
+    public double[] AF3A;
+    public double[] O2A;
 
 
     /// <summary>
@@ -101,7 +103,7 @@ public class colormapper6 : MonoBehaviour {
 
             // Builds the region path from the marker's own name: a marker named "Fp1" looks for
             // the child "FP1S" under "bakeBrain6". A missing region is only logged, and the
-            // texture assignment below then throws.
+            // region's texture and colours are then skipped.
             brain6 = GameObject.Find("bakeBrain6" + '/' + gameObject.name.ToUpper() + "S");
             if(brain6==null)
             {
@@ -122,7 +124,8 @@ public class colormapper6 : MonoBehaviour {
             }
             // Reading .material here gives this region its own material instance, so the texture
             // and later color changes do not spread to other regions sharing the same material.
-            brain6.GetComponent<MeshRenderer>().material.mainTexture = braintexture6;
+            if(brain6!=null)
+                brain6.GetComponent<MeshRenderer>().material.mainTexture = braintexture6;
 
             // The selection depends on the exact, case-sensitive GameObject name. A name with no
             // matching case leaves electrodedata null, and Update then throws on its first tick.
@@ -139,7 +142,7 @@ public class colormapper6 : MonoBehaviour {
                     electrodedata = F1A;
                     break;
                      case "AF3":
-                    electrodedata = AF7A;
+                    electrodedata = AF3A;
                     break;
                 case "F5":
                     electrodedata = F5A;
@@ -292,7 +295,7 @@ public class colormapper6 : MonoBehaviour {
                     electrodedata = CP4A;
                     break;
                  case "O2":
-                    electrodedata = CP4A;
+                    electrodedata = O2A;
                     break;
                     case "CP2":
                     electrodedata = CP2A;
@@ -350,13 +353,15 @@ public class colormapper6 : MonoBehaviour {
             GetComponent<Renderer>().material.SetColor("_Color",Color.yellow);
             // Only _Color is set on the region, not _EmissionColor, so the region tints without
             // glowing. The marker itself gets both.
-            brain6.GetComponent<Renderer>().material.SetColor("_Color",Color.yellow);
+            if(brain6!=null)
+                brain6.GetComponent<Renderer>().material.SetColor("_Color",Color.yellow);
             }
             else
             {
             GetComponent<Renderer>().material.SetColor("_EmissionColor",Color.clear);
             GetComponent<Renderer>().material.SetColor("_Color",Color.clear);
-            brain6.GetComponent<Renderer>().material.SetColor("_Color",Color.clear);
+            if(brain6!=null)
+                brain6.GetComponent<Renderer>().material.SetColor("_Color",Color.clear);
             }
 
            // The reset and the increment run only when a sample was shown, so a advances once per

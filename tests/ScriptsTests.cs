@@ -102,6 +102,12 @@ public class ScriptsTests
         { nameof(colormapper6), 6, -10, 0, Color.yellow },
     };
 
+    static MonoBehaviour Mark(string kind, GameObject electrode)
+    {
+        return (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent")
+            .MakeGenericMethod(typeof(sceneManager).Assembly.GetType(kind)).Invoke(electrode, null);
+    }
+
     [Theory]
     [MemberData(nameof(Bands))]
     public void ThresholdMarkersLightInsideTheirBandClearOutsideAndWrapAfter256(string kind, int n, double inside,
@@ -113,9 +119,7 @@ public class ScriptsTests
         series[0] = inside;
         series[1] = outside;
         series[255] = outside;
-        MonoBehaviour marker = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent")
-            .MakeGenericMethod(typeof(sceneManager).Assembly.GetType(kind)).Invoke(electrode, null);
-        Scene.Fill(marker, "P1", series);
+        Scene.Fill(Mark(kind, electrode), "P1", series);
         string region = "bakeBrain" + n + "/P1S";
 
         PlayerLoop.Frame(1f);
@@ -132,6 +136,47 @@ public class ScriptsTests
         Assert.Equal(Color.clear, ColorOf(region));
         PlayerLoop.Frame(1f);
         Assert.Equal(lit, ColorOf(region));
+    }
+
+    [Theory]
+    [MemberData(nameof(Bands))]
+    public void ThresholdMarkersAF3AndO2ReadTheirOwnSeriesNotTheirNeighbours(string kind, int n, double inside,
+        double outside, Color lit)
+    {
+        Scene.Brains(null);
+        foreach (string[] pair in new[] { new[] { "AF3", "AF7" }, new[] { "O2", "CP4" } })
+        {
+            MonoBehaviour marker = Mark(kind, GameObject.Find("bakeBrain" + n + "/" + pair[0]));
+            double[] own = new double[256];
+            own[0] = inside;
+            Scene.Fill(marker, pair[0], own);
+            double[] neighbour = new double[256];
+            neighbour[0] = outside;
+            Scene.Fill(marker, pair[1], neighbour);
+        }
+
+        PlayerLoop.Frame(1f);
+        Assert.Equal(lit, ColorOf("bakeBrain" + n + "/AF3S"));
+        Assert.Equal(lit, ColorOf("bakeBrain" + n + "/O2S"));
+    }
+
+    [Theory]
+    [MemberData(nameof(Bands))]
+    public void ThresholdMarkerWithoutItsRegionStillLightsItself(string kind, int n, double inside, double outside,
+        Color lit)
+    {
+        GameObject electrode = new GameObject("P1");
+        electrode.transform.parent = new GameObject("bakeBrain" + n).transform;
+        electrode.AddComponent<MeshRenderer>();
+        double[] series = new double[256];
+        series[0] = inside;
+        series[1] = outside;
+        Scene.Fill(Mark(kind, electrode), "P1", series);
+
+        PlayerLoop.Frame(1f);
+        Assert.Equal(lit, ColorOf("P1"));
+        PlayerLoop.Frame(1f);
+        Assert.Equal(Color.clear, ColorOf("P1"));
     }
 
     [Fact]
