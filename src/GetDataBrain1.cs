@@ -15,10 +15,10 @@ public class GetDataBrain1 : MonoBehaviour
     void Start()
     {
         //for every electrode / every time
-        for (int electrode = 0; electrode < 64; electrode++) {
-            RGB[] rGBElectrodeList = new RGB[320];
+        for (int electrode = 0; electrode < sceneManager.nsensors; electrode++) {
+            RGB[] rGBElectrodeList = new RGB[sceneManager.npoints];
 
-            for (int time = 0; time < 320; time++) {
+            for (int time = 0; time < sceneManager.npoints; time++) {
                 RGB rGB = new RGB();
                 // Middle index 0 means only brain 1 is read.
                 rGB.r = LoadEEGdata.arrayBrainR[time, 0, electrode];

@@ -6,7 +6,7 @@ public class colormapper : MonoBehaviour
     /// <summary>
     /// This marker's own series, picked in Start by its name.
     /// </summary>
-    public RGB[] electrodedata = new RGB[320];
+    public RGB[] electrodedata = new RGB[sceneManager.npoints];
     public string objectName;
     public float timer;
     public Texture braintexture;

@@ -12,8 +12,8 @@ public class sceneManager : MonoBehaviour
     /// <summary>
     /// Indexed [brain, electrode], with electrodes in sensor_names order.
     /// </summary>
-    GameObject[,] sensor_spheres = new GameObject[6, 64];
-    GameObject[,] sensors = new GameObject[6, 64];
+    GameObject[,] sensor_spheres = new GameObject[nbrains, nsensors];
+    GameObject[,] sensors = new GameObject[nbrains, nsensors];
 
     private float alpha_color = 1.5e-5f;
     public DateTime time_current;
