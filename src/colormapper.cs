@@ -19,8 +19,6 @@ public class colormapper : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // The constructed object is discarded, so only the constructor's side effects matter here.
-        new ElectroList();
         objectName = gameObject.name;
         // a is the sample index into electrodedata; it starts at the first recorded colour.
         a = 0;
@@ -231,8 +229,8 @@ public class colormapper : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Accumulates seconds of real frame time; the multiplier of 1.0 leaves the rate unchanged.
-        timer += Time.deltaTime * 1.0f;
+        // Accumulates seconds of real frame time.
+        timer += Time.deltaTime;
         // Fires at most once per frame. Because timer is reset to 0 rather than reduced by 1, the
         // overshoot is dropped and each step lasts slightly more than one second. For example, a
         // frame ending at 1.02 s starts the next interval from 0, not 0.02.

@@ -318,13 +318,7 @@ public class colormapper2 : MonoBehaviour
     /// </summary>
     void Colorchangermethod(string electrodName)
     {
-        var len = 255;
-        double[] electrodData = new double[len];
-        if (electrodName == "fp1"){
-            electrodData = fp1A;
-        }
         int dandelion;
-        // The loop length comes from fp1A, not from electrodData.
         for (int i = 0; i < fp1A.Length; i++)
         {
 
@@ -332,8 +326,6 @@ public class colormapper2 : MonoBehaviour
             // threshold.
             dandelion = (int)fp1A[i];
             Debug.Log(dandelion);
-
-            int ddl = (int)fp1A[i];
 
             Debug.Log(i);
 

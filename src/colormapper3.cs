@@ -285,13 +285,6 @@ public partial class colormapper3 : MonoBehaviour
     /// </summary>
     void Colorchangermethod(string electrodName)
     {
-        double[] arr = new double[255];
-        switch (electrodName)
-        {
-            case "fp1":
-                var data = fp1A;
-                break;
-        }
         for(int i = 0; i < fp1A.Length; i++)
         {
             int a;
@@ -300,7 +293,6 @@ public partial class colormapper3 : MonoBehaviour
             a = (int)fp1A[i];
             Debug.Log(a);
             Debug.Log(i);
-            int tet = a;
             if (a > 10)
             {
                 Debug.Log("red");

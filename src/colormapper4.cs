@@ -364,15 +364,12 @@ public class colormapper4 : MonoBehaviour
     /// </summary>
     void Colorchangermethod(string electrodName)
     {
-        double[] electrodedat = new double[255];
-
         for (int i = 0; i < fp1A.Length; i++)
         {
             // The cast truncates toward zero, so 10.7 becomes 10 and does not count as above 10.
             int data = (int)fp1A[i];
             Debug.Log(data);
             Debug.Log(i);
-            int j = data;
             if (data > 10)
             {
                 Debug.Log("red");

@@ -385,10 +385,6 @@ public class colormapper6 : MonoBehaviour {
      void Colorchangermethod(string electrodName)
      {
          int   b;
-        double[] temparr = new double[255];
-
-         double[] temparr1 = fp1A;
-
          if(electrodName=="fp1")
          {
         for (int i= 0; i < fp1A.Length; i++)
@@ -398,7 +394,6 @@ public class colormapper6 : MonoBehaviour {
             Debug.Log(b);
             Debug.Log(i);
  
-             int e = b;
              if (b>10)
              {
                 Debug.Log("red");

@@ -240,9 +240,8 @@ public class pulsReader : MonoBehaviour
        // braincover needs a MeshRenderer, or this throws.
        braincover.GetComponent<MeshRenderer>().material.mainTexture = maintexture;
 
-      string E ="fp1";
       // The trace is played through once at start.
-      colorchanger(E);
+      colorchanger("fp1");
    }
 
    // Update is called once per frame
@@ -256,9 +255,7 @@ public class pulsReader : MonoBehaviour
    /// </summary>
    private void colorchanger(string electrodName)
    {
-       double[] volts = new double[256];
-       // The array made above is replaced, so the length comes from fp1A.
-       volts = fp1A;
+       double[] volts = fp1A;
 
        // All samples are applied within a single call and frame, so only the colour from the last
        // matching sample stays visible. With fp1A ending at 0.356, that is green.
