@@ -318,20 +318,20 @@ public class colormapper2 : MonoBehaviour
     /// </summary>
     void Colorchangermethod(string electrodName)
     {
-        int dandelion;
+        int data;
         for (int i = 0; i < fp1A.Length; i++)
         {
 
             // The cast truncates toward zero, so 10.9 becomes 10 and is then tested against the
             // threshold.
-            dandelion = (int)fp1A[i];
-            Debug.Log(dandelion);
+            data = (int)fp1A[i];
+            Debug.Log(data);
 
             Debug.Log(i);
 
             // This test uses strictly greater than 10 on the truncated value, so it treats a
             // reading of exactly 10 differently from Update.
-            if (dandelion > 10)
+            if (data > 10)
             {
                 Debug.Log("red");
                 GetComponent<Renderer>().material.SetColor("_EmissionColor", Color.red);

@@ -287,13 +287,13 @@ public partial class colormapper3 : MonoBehaviour
     {
         for(int i = 0; i < fp1A.Length; i++)
         {
-            int a;
+            int data;
             // Casting to int truncates toward zero, so 10.9 becomes 10 and does not count as above
             // 10.
-            a = (int)fp1A[i];
-            Debug.Log(a);
+            data = (int)fp1A[i];
+            Debug.Log(data);
             Debug.Log(i);
-            if (a > 10)
+            if (data > 10)
             {
                 Debug.Log("red");
                 GetComponent<Renderer>().material.SetColor("_EmissionColor", Color.red);
