@@ -8,11 +8,11 @@ using UnityEngine.UI;
 /// </summary>
 public class colormapper4 : MonoBehaviour
 {
+    public string objectName;
     /// <summary>
     /// One inspector-filled series per electrode. Start copies the reference of the matching one
     /// into electrodedata.
     /// </summary>
-    public string objectName;
     public double[] fp1A;
     public double[] AF7A;
     public double[] F3A;

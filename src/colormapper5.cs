@@ -67,8 +67,6 @@ public partial class colormapper5 : MonoBehaviour
                  break;
             case "FT7":
                 electrodedata=FT7A;
-                 // Reads the stored sample at index a for this electrode's array; a runs from 0 to
-                 // 255, so each array needs at least 256 entries or this indexing throws.
                  break;
             case "FC5":
                 electrodedata=FC5A;
@@ -254,6 +252,8 @@ public partial class colormapper5 : MonoBehaviour
 
         if (timer >= 1) //Here it checks if the timer variable value has reached one second.
         {
+            // Reads the stored sample at index a for this electrode's array; a runs from 0 to
+            // 255, so each array needs at least 256 entries or this indexing throws.
             // A reading counts as in range when it is at least 0 and below 5; 5 itself and any
             // negative value fall through to the transparent branch.
             if (electrodedata[a]<5 && electrodedata[a]>=0) {

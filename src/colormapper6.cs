@@ -8,7 +8,6 @@ using UnityEngine.UI;
 /// one matching this marker's name is used.
 /// </summary>
 public class colormapper6 : MonoBehaviour {
-     // Start is called before the first frame update
       public string objectName;
       public float timer;
       public Texture braintexture6;
@@ -95,6 +94,7 @@ public class colormapper6 : MonoBehaviour {
     private double[] electrodedata;
 
 
+    // Start is called before the first frame update
     void Start()
     {
 
